@@ -40,6 +40,11 @@ namespace UnityEngine
         {
             return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         }
+
+        public override string ToString()
+        {
+            return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")";
+        }
     }
 
     public static class Input
